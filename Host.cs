@@ -1,4 +1,4 @@
-// Plays the Unity engine's part and no more: builds the scene, runs the frames, passes on the taps.
+// Plays the Unity engine's part: builds the scene, runs the frames, passes on the taps.
 using UnityEngine;
 
 public static class Host
@@ -17,7 +17,7 @@ public static class Host
         player.AddComponent<Scr_DashingColor>();
         dog = new GameObject();
         dog.transform.position = new Vector3(0, 0, 8);
-        dog.transform.eulerAngles = new Vector3(0, 180, 0);
+        dog.transform.Rotate(Vector3.up * 180);
         dog.AddComponent<Animator>();
         dog.AddComponent<NavMeshAgent>();
         dog.AddComponent<Scr_NavmeshChasePlayer>();
@@ -25,11 +25,10 @@ public static class Host
         dog.AddComponent<Scr_DogSeektoAttack>().enabled = false;
         dog.AddComponent<Scr_DogAttacktoSeek>();
         dog.AddComponent<EnemyMelee>();
-        foreach (var message in new[] { "Awake", "Start" })
-        {
-            player.SendMessage(message);
-            dog.SendMessage(message);
-        }
+        player.SendMessage("Awake");
+        dog.SendMessage("Awake");
+        player.SendMessage("Start");
+        dog.SendMessage("Start");
     }
 
     public static void Tap(float x, float y)

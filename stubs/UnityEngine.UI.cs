@@ -1,2 +1,2 @@
-// Stand-in for Unity's UI namespace, empty: the scripts only name it.
+// Unity's UI namespace, empty: the scripts only name it.
 namespace UnityEngine.UI;

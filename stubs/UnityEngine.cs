@@ -1,6 +1,4 @@
-// A plain stand-in for the Unity engine: only what the scripts and Host.cs call. Simplified:
-// colliders are boxes, Translate turns by the yaw alone, the camera looks straight down,
-// agents walk straight at their goal, and Resources.Load gives blank placeholders.
+// A plain stand-in for the Unity engine: only what the scripts and Host.cs call, simplified.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,7 +44,7 @@ public class GameObject : Object
     public static List<GameObject> scene = new();
     public string tag = "Untagged";
     public Transform transform = new();
-    private List<Component> components = new();
+    public List<Component> components = new();
 
     public GameObject() => scene.Add(this);
 
@@ -137,8 +135,8 @@ public class NavMeshAgent : Behaviour
     {
         var d = destination - transform.position;
         float step = speed * Time.deltaTime;
-        remainingDistance = MathF.Max(MathF.Sqrt(d.sqrMagnitude) - step, 0);
-        transform.position = remainingDistance == 0 ? destination : transform.position + d * (step / (remainingDistance + step));
+        remainingDistance = MathF.Sqrt(d.sqrMagnitude);
+        transform.position = remainingDistance <= step ? destination : transform.position + d * (step / remainingDistance);
     }
 }
 
@@ -161,16 +159,11 @@ public static class Physics
 {
     public static bool Raycast(Ray ray, out RaycastHit hit)
     {
-        hit = default;
-        foreach (var c in GameObject.scene.Select(o => o.GetComponent<Collider>()).Where(c => c != null))
-        {
-            var d = ray.origin - c.transform.position;
-            float top = c.transform.position.y + c.size.y / 2;
-            if (MathF.Abs(d.x) <= c.size.x / 2 && MathF.Abs(d.z) <= c.size.z / 2 && (hit.collider == null || top > hit.point.y))
-            {
-                hit = new RaycastHit { point = new Vector3(ray.origin.x, top, ray.origin.z), collider = c };
-            }
-        }
+        Vector3 p = ray.origin;
+        hit = GameObject.scene.Select(o => o.GetComponent<Collider>())
+            .Where(c => c != null && MathF.Abs(p.x - c.transform.position.x) * 2 <= c.size.x && MathF.Abs(p.z - c.transform.position.z) * 2 <= c.size.z)
+            .Select(c => new RaycastHit { point = p with { y = c.transform.position.y + c.size.y / 2 }, collider = c })
+            .OrderBy(h => h.point.y).LastOrDefault();
         return hit.collider != null;
     }
 }
@@ -190,9 +183,7 @@ public static class Time
 
 public static class Random
 {
-    private static System.Random random = new();
-
-    public static int Range(int min, int max) => random.Next(min, max);
+    public static int Range(int min, int max) => System.Random.Shared.Next(min, max);
 }
 
 public static class Resources
