@@ -66,7 +66,7 @@ public class Scr_DashingColor : MonoBehaviour
                 GetComponent<Animator>().SetBool("Walk_1", false);
             }
         }
-        if (agent.destination == goal)
+        if (myTransform.position == goal)
         {
             GetComponent<Animator>().SetBool("Walk_1", false);
         }

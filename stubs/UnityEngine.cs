@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what the scripts and Host.cs call, simplified.
+// A plain stand-in for the Unity engine: only what the scripts and Host.cs call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,7 +36,7 @@ public class Object
     public string name;
 
     public static void Instantiate(Object original, Vector3 position, Quaternion rotation) =>
-        new GameObject { name = original.name, tag = original.name }.transform.position = position;
+        new GameObject { tag = original.name }.transform.position = position;
 }
 
 public class GameObject : Object
@@ -99,7 +99,7 @@ public class Collider : Component
 public class Transform
 {
     public Vector3 position, eulerAngles;
-    public Quaternion rotation => new();
+    public Quaternion rotation;
 
     public void Translate(Vector3 v)
     {
@@ -112,7 +112,7 @@ public class Transform
     public void LookAt(Vector3 target)
     {
         var d = target - position;
-        eulerAngles = new Vector3(-MathF.Atan2(d.y, MathF.Sqrt(d.x * d.x + d.z * d.z)), MathF.Atan2(d.x, d.z), 0) * (180 / MathF.PI);
+        eulerAngles = new Vector3(0, MathF.Atan2(d.x, d.z) * 180 / MathF.PI, 0);
     }
 }
 
@@ -127,16 +127,15 @@ public class Animator : Component
 
 public class NavMeshAgent : Behaviour
 {
-    public float speed, stoppingDistance, remainingDistance;
+    public float speed, stoppingDistance;
+    public float remainingDistance => MathF.Sqrt((destination - transform.position).sqrMagnitude);
     public bool pathPending, hasPath;
     public Vector3 velocity, destination;
 
     private void Update()
     {
-        var d = destination - transform.position;
         float step = speed * Time.deltaTime;
-        remainingDistance = MathF.Sqrt(d.sqrMagnitude);
-        transform.position = remainingDistance <= step ? destination : transform.position + d * (step / remainingDistance);
+        transform.position = remainingDistance <= step ? destination : transform.position + (destination - transform.position) * (step / remainingDistance);
     }
 }
 

@@ -8,7 +8,8 @@ public class ScriptTests
     public void TapSendsThePlayerToTheGroundButNotToItself()
     {
         Host.Build();
-        Host.Tap(3, 4);
+        Host.Tap(0, 40);
+        Assert.True(Host.player.GetComponent<Animator>().parameters["Walk_1"]);
         Host.Tap(0, 6);
         Host.Tap(0, 6);
         Assert.Equal(0, (new Vector3(0, 0, 6) - Host.player.transform.position).sqrMagnitude, 4);
